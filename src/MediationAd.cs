@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MediationAd : MonoBehaviour {
+    public MediationAd() { }
+    void Start() {
+
+    }
+    void RequestMEdiationAd() {
+        
+    }
+    void Update() {
+
+    }
+    public void ButtonActions(string ClickedBtn) {
+        // Exact, case-sensitive match; any other button name is ignored.
+        if (ClickedBtn == "MediationAd") {
+            Debug.Log("ShowAd");
+            GoogleMobileAdsDemoScript.Inst.ShowRewardBasedVideo();
+        }
+    }
+}
