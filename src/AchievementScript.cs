@@ -102,9 +102,8 @@ public class AchievementScript : MonoBehaviour {
 		if(PlayerPrefs.GetInt("CustomizeAchievement") >= 1){
 			Ach7.gameObject.GetComponent<Image>().sprite = Achieved;
 		}
-		// Ach7 is set by both this check and the one above, while Ach8 is never set here.
 		if(PlayerPrefs.GetInt("UnLockedLevels") >= 11){
-			Ach7.gameObject.GetComponent<Image>().sprite = Achieved;
+			Ach8.gameObject.GetComponent<Image>().sprite = Achieved;
 		}
 		if(PlayerPrefs.GetInt("UnLockedLevels") >= 16){
 			Ach9.gameObject.GetComponent<Image>().sprite = Achieved;
