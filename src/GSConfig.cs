@@ -63,15 +63,45 @@ public class GSConfig: MonoBehaviour {
 
 	}
 
+	void OnEnable () {
+
+		GPGManager.authenticationSucceededEvent += authenticationSucceededEvent;
+		GPGManager.authenticationFailedEvent += HandleAuthenticationFailedEvent;
+		GPGManager.loadSnapshotSucceededEvent += HandleLoadSnapshotSucceededEvent;
+
+	}
+
 	void OnDisable () {
 
-
+		GPGManager.authenticationSucceededEvent -= authenticationSucceededEvent;
+		GPGManager.authenticationFailedEvent -= HandleAuthenticationFailedEvent;
+		GPGManager.loadSnapshotSucceededEvent -= HandleLoadSnapshotSucceededEvent;
 
 	}
 
 	void authenticationSucceededEvent (string param) {
 
 		isSignG = true;
+
+		// Serves each request that waited on sign-in; each Show clears its own flag.
+		if (GameConfigs2015.ShowAchievementsOnSignIn) {
+			ShowAchievements ();
+		}
+		if (GameConfigs2015.ShowLeaderBoardsOnSignIn) {
+			ShowLeaderBoard ();
+		}
+		if (GameConfigs2015.ShowSavedGamessOnSignIn) {
+			ShowSavedGames ();
+		}
+
+	}
+
+	void HandleLoadSnapshotSucceededEvent (byte[] data) {
+
+		string[] myData = Encoding.UTF8.GetString (data).Split ('_');
+		PlayerPrefs.SetInt ("bestDistance", int.Parse (myData [0]));
+		PlayerPrefs.SetInt ("totalCoins", int.Parse (myData [1]));
+		PlayerPrefs.SetInt ("totalGems", int.Parse (myData [2]));
 
 	}
 

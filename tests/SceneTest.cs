@@ -1,3 +1,4 @@
+using System;
 using Prime31;
 using UnityEngine;
 using Xunit;
@@ -5,7 +6,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test gets a new scene of the example and starts from a clean slate of the game's static state.
-public abstract class SceneTest
+public abstract class SceneTest : IDisposable
 {
 	protected readonly Scene scene = new Scene();
 
@@ -24,6 +25,12 @@ public abstract class SceneTest
 		PlayGameServices.snapshots.Clear();
 		GoogleIAB.askedSkus.Clear();
 		GoogleMobileAdsDemoScript.Inst.askedAds.Clear();
+	}
+
+	// The scene is unloaded after the test, as the engine does: its objects are disabled.
+	public void Dispose()
+	{
+		scene.Objects.ForEach(o => o.SendMessage("OnDisable"));
 	}
 
 	protected bool Active(string name)
