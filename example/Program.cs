@@ -128,13 +128,12 @@ public class Scene
 				continue;
 			}
 			Start();
-			MethodInfo menuCall = typeof(GSConfig).GetMethod(arg, BindingFlags.Public | BindingFlags.Static);
 			if(Buttons.Contains(arg))
 			{
 				Get<AchievementScript>("AchievementScript").ButtonActions(arg);
 				Get<MediationAd>("MediationAd").ButtonActions(arg);
 			}
-			else if(menuCall != null)
+			else if(typeof(GSConfig).GetMethod(arg, BindingFlags.Public | BindingFlags.Static) is MethodInfo menuCall)
 				menuCall.Invoke(null, null);
 			else if(arg.StartsWith("enter:"))
 			{
@@ -174,10 +173,12 @@ public class Scene
 			Image image = o.GetComponent<Image>();
 			if(image)
 				line += " sprite=" + (image.sprite ? image.sprite.name : "none") + " fill=" + image.fillAmount.ToString("0.###", CultureInfo.InvariantCulture);
-			if(o.GetComponent<Text>())
-				line += " text=" + o.GetComponent<Text>().text;
-			if(o.GetComponent<Rigidbody>())
-				line += " push=" + o.GetComponent<Rigidbody>().pushedBy + " " + o.GetComponent<Rigidbody>().pushedMode;
+			Text text = o.GetComponent<Text>();
+			if(text)
+				line += " text=" + text.text;
+			Rigidbody body = o.GetComponent<Rigidbody>();
+			if(body)
+				line += " push=" + body.pushedBy + " " + body.pushedMode;
 			Console.WriteLine(line);
 		}
 		foreach(string key in PlayerPrefs.Keys.OrderBy(k => k))
