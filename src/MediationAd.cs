@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class MediationAd : MonoBehaviour {
-    public MediationAd() { }
     void Start() {
 
     }
